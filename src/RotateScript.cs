@@ -21,8 +21,7 @@ private Vector3 point;
 
 void Start () {
 
-  Transform a = (Transform) this.transform;
-  point = a.transform.position;
+  point = transform.position;
   transform.LookAt(point);
 
 }
